@@ -117,14 +117,61 @@ using System;
 
 		public void Start()
         {
+			SCREEN_WIDTH = 480;
+			SCREEN_HEIGHT = 320;
+			BUTTON_W = 160;
+			BUTTON_H = 40;
+			BUTTON_X = 160;
+			BUTTON_Y_START = 100;
+			BUTTON_Y_DISP = 50;
+			backBtnRect = new Rect(10, 270, 100, 40);
+			aboutTex = Resources.Load<Texture2D>("aboutTex");
+			buttonClickSound = Resources.Load<AudioClip>("buttonClickSound");
+			levelArray = new[] { "level1", "level2", "level3", "bonusLevel" };
+			levelPriceArray = new[] { 0, 100, 200, 0 };
+			levelUnlockedArray = new int[4];
+			for (int i = 0; i < 4; i++)
+				levelUnlockedArray[i] = levelPriceArray[i] == 0 ? 1 : PlayerPrefs.GetInt(levelArray[i]);
+			bonusLevelUnlocked = Array.IndexOf(levelUnlockedArray, 0) < 0;
+			difficultyArray = new[] { "Easy", "Medium", "Hard" };
+			difficultyAiSpeed = new[] { 2, 4, 6 };
+			pointMatchArray = new[] { 5, 11, 21 };
+			LEADERBOARDS_ARRAY = new[] { "easy", "medium", "hard" };
+			totalCoins = PlayerPrefs.GetInt("totalCoins");
+			bestHighScore = PlayerPrefs.GetInt("bestHighScore");
+			difficulty = PlayerPrefs.GetInt("difficulty");
+			pointMatchVal = PlayerPrefs.GetInt("pointMatchVal");
+			accelControlOn = PlayerPrefs.GetInt("accelControlOn") == 1;
+			audioEnabled = PlayerPrefs.GetInt("audioEnabled", 1) == 1;
         }
 
         public void OnGUI()
         {
+			if (curScreen == CUR_SCREEN.MAIN_MENU)
+				mainMenuGui();
+			else {
+				if (curScreen == CUR_SCREEN.LEVEL_SELECT)
+					levelSelectGui();
+				else if (curScreen == CUR_SCREEN.SETTINGS)
+					settingsGui();
+				else
+					aboutGui();
+				if (GUI.Button(backBtnRect, "Back")) {
+					playButtonClickSound();
+					curScreen = CUR_SCREEN.MAIN_MENU;
+				}
+			}
         }
 
         public void mainMenuGui()
         {
+			string[] pages = { "Play", "Settings", "About", "Instructions" };
+			for (int i = 0; i < 4; i++) {
+				if (GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), pages[i])) {
+					playButtonClickSound();
+					curScreen = (CUR_SCREEN)(i + 1);
+				}
+			}
         }
 
         /// <summary>
@@ -136,42 +183,103 @@ using System;
 
         public void levelSelectGui()
         {
+			GUI.Label(new Rect(10, 10, 200, 30), "Coins: " + totalCoins);
+			if (showBuyLevelWindow)
+				makeBuyLevelWindow();
+			else if (showExpensiveLevelWindow)
+				makeExpensiveLevelWindow();
+			else
+				for (int i = 0; i < (bonusLevelUnlocked ? 4 : 3); i++) {
+					string text = levelArray[i] + (levelUnlockedArray[i] == 1 ? "" : ": " + levelPriceArray[i] + " coins");
+					if (GUI.Button(new Rect(BUTTON_X, 60 + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), text)) {
+						playButtonClickSound();
+						selectedLevel = i;
+						if (levelUnlockedArray[i] == 1) {
+							ballScript.newGameStarted = true;
+							Application.LoadLevel(levelArray[i]);
+						} else if (totalCoins >= levelPriceArray[i])
+							showBuyLevelWindow = true;
+						else
+							showExpensiveLevelWindow = true;
+					}
+				}
         }
 
         public void makeExpensiveLevelWindow()
         {
+			GUI.Label(new Rect(90, 80, 300, 80), "It costs " + levelPriceArray[selectedLevel] + " coins, more than you have.");
+			if (GUI.Button(new Rect(170, 180, 140, 40), "OK")) {
+				playButtonClickSound();
+				showExpensiveLevelWindow = false;
+			}
         }
 
         public void makeBuyLevelWindow()
         {
+			GUI.Label(new Rect(90, 80, 300, 80), "Buy this level for " + levelPriceArray[selectedLevel] + " coins?");
+			if (GUI.Button(new Rect(90, 180, 140, 40), "Buy")) {
+				playButtonClickSound();
+				totalCoins -= levelPriceArray[selectedLevel];
+				levelUnlockedArray[selectedLevel] = 1;
+				PlayerPrefs.SetInt("totalCoins", totalCoins);
+				PlayerPrefs.SetInt(levelArray[selectedLevel], 1);
+				bonusLevelUnlocked = Array.IndexOf(levelUnlockedArray, 0) < 0;
+				showBuyLevelWindow = false;
+			}
+			if (GUI.Button(new Rect(250, 180, 140, 40), "Cancel")) {
+				playButtonClickSound();
+				showBuyLevelWindow = false;
+			}
         }
 
         public void settingsGui()
         {
+			string[] values = { "Difficulty: " + difficultyArray[difficulty], "Points: " + pointMatchArray[pointMatchVal], "Tilt: " + (accelControlOn ? "On" : "Off"), "Audio: " + (audioEnabled ? "On" : "Off") };
+			Action[] changes = { changeDifficulty, changePointMatch, changeAccelControl, changeAudioValue };
+			for (int i = 0; i < 4; i++) {
+				if (GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), values[i])) {
+					playButtonClickSound();
+					changes[i]();
+				}
+			}
         }
 
         public void changeDifficulty()
         {
+			difficulty = (difficulty + 1) % difficultyArray.Length;
+			PlayerPrefs.SetInt("difficulty", difficulty);
         }
 
         public void changePointMatch()
         {
+			pointMatchVal = (pointMatchVal + 1) % pointMatchArray.Length;
+			PlayerPrefs.SetInt("pointMatchVal", pointMatchVal);
         }
 
         public void changeAccelControl()
         {
+			accelControlOn = !accelControlOn;
+			PlayerPrefs.SetInt("accelControlOn", accelControlOn ? 1 : 0);
         }
 
         public void changeAudioValue()
         {
+			audioEnabled = !audioEnabled;
+			PlayerPrefs.SetInt("audioEnabled", audioEnabled ? 1 : 0);
         }
 
         public void aboutGui()
         {
+			if (curScreen == CUR_SCREEN.ABOUT)
+				GUI.DrawTexture(new Rect(0, 0, 480, 260), aboutTex);
+			else
+				GUI.Label(new Rect(40, 40, 400, 200), "Tap to serve; move your bat with a finger, or tilt if Tilt is on.");
         }
 
         public void playButtonClickSound()
         {
+			if (audioEnabled)
+				AudioSource.PlayClipAtPoint(buttonClickSound, Vector3.zero);
         }
 
         public void Main()
