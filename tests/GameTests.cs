@@ -41,4 +41,11 @@ public class GameTests
 		Assert.Contains("<level2>", run("click OK", "click level2", "click Buy"));
 		Assert.Equal(50, PlayerPrefs.GetInt("totalCoins"));
 	}
+
+	[Fact]
+	public void theTableScrolls()
+	{
+		start("click Play", "click level1", "step 5");
+		Assert.Equal(0.5f * Time.time, GameObject.Find("table").GetComponent<Renderer>().material.mainTextureOffset.y, 4);
+	}
 }

@@ -13,6 +13,7 @@ public class scrollTexture : MonoBehaviour
 		public Vector2 scrollDir;
         public void Update()
         {
+			GetComponent<Renderer>().material.mainTextureOffset = scrollDir * Time.time;
         }
         public void Main()
         {
