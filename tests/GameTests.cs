@@ -43,6 +43,48 @@ public class GameTests
 	}
 
 	[Fact]
+	public void aTapBeforeTheIntroEndsDoesNotServe()
+	{
+		Assert.DoesNotContain("<Pause>", start("click Play", "click level1", "step 21", "tap"));
+	}
+
+	[Fact]
+	public void batsFollowTheFingerTheBallAndTheTilt()
+	{
+		play("touch 480", "hit playerBat", "step 5");
+		Assert.Equal(4, position("playerBat").x);
+		Assert.True(position("enemyBat").x < 0);
+		mainMenu.accelControlOn = true;
+		run("tilt -0.2");
+		Assert.Equal(-2, position("playerBat").x, 4);
+	}
+
+	[Fact]
+	public void aBatSendsTheBallBackAndAGoalHandsOverTheServe()
+	{
+		play("hit enemyBat");
+		Assert.Equal(-10.5f, velocity.z, 4);
+		Assert.Contains("playerScore 1\nenemyScore 0", run("enter enemyGoal", "tap"));
+		Assert.Equal(-10, velocity.z);
+	}
+
+	[Fact]
+	public void aMatchEndsAtItsPoints()
+	{
+		string[] goals = Enumerable.Repeat("enter enemyGoal", 5).ToArray();
+		Assert.Contains("Score: 51\nBest: 51\nCoins: 55", play(goals.Prepend("hit playerBat").ToArray()));
+		Assert.Contains("[tapToStartTex]", run("click Replay"));
+		Assert.Contains("Coins: 55\n<level1>", run(goals.Select(goal => "enter playerGoal").Append("click Menu").ToArray()));
+	}
+
+	[Fact]
+	public void pauseAndLosingFocusStopPlay()
+	{
+		play("click Pause", "step 5", "click Resume", "pause", "step 5", "click Resume", "step 1");
+		Assert.Equal(0.4f, position("ball").z, 4);
+	}
+
+	[Fact]
 	public void theTableScrolls()
 	{
 		start("click Play", "click level1", "step 5");

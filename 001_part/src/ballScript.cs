@@ -78,26 +78,85 @@ public class ballScript : MonoBehaviour
 
 		public void Start()
         {
+			thisTransform = transform;
+			thisRigidbody = GetComponent<Rigidbody>();
+			playerBat = GameObject.Find("playerBat");
+			playerBatTransform = playerBat.transform;
+			enemyBatTransform = GameObject.Find("enemyBat").transform;
+			playerScoreObj = GameObject.Find("playerScore").GetComponent<TextMesh>();
+			enemyScoreObj = GameObject.Find("enemyScore").GetComponent<TextMesh>();
+			cameraObj = GameObject.Find("Main Camera");
+			batOffsetLimit = 4;
+			enemyStandEaseVal = 0.05f;
+			tapToStartTex = Resources.Load<Texture2D>("tapToStartTex");
+			youWinText = Resources.Load<Texture2D>("youWinText");
+			youLoseText = Resources.Load<Texture2D>("youLoseText");
+			Time.timeScale = 1;
+			playerTurn = true;
+			camAnimEnded = !newGameStarted;
+			if (newGameStarted) {
+				newGameStarted = false;
+				startCamAnim();
+			}
         }
 
         public void startCamAnim()
         {
+			camAnimStart = true;
+			cameraObj.transform.position = new Vector3(0, 20, -16);
         }
 
         public void startGame()
         {
+			gameStarted = true;
+			thisRigidbody.velocity = new Vector3(0, 0, playerTurn ? 10 : -10);
         }
 
         public void FixedUpdate()
         {
+			if (camAnimStart && !camAnimEnded) {
+				cameraObj.transform.position += new Vector3(0, -0.5f, 0);
+				camAnimEnded = cameraObj.transform.position.y <= 8;
+			}
+			if (!gameStarted || gamePaused || gameOver)
+				return;
+			disableCol = false;
+			inputPosX = mainMenu.accelControlOn ? Input.acceleration.x * 10 : (Input.mousePosition.x / Screen.width - 0.5f) * 10;
+			Vector3 batPos = playerBatTransform.position;
+			batPos.x = Math.Clamp(inputPosX, -batOffsetLimit, batOffsetLimit);
+			playerBatTransform.position = batPos;
+			batPos = enemyBatTransform.position;
+			batPos.x += (thisTransform.position.x - batPos.x) * enemyStandEaseVal * mainMenu.difficultyAiSpeed[mainMenu.difficulty];
+			enemyBatTransform.position = batPos;
         }
 
         public void OnGUI()
         {
+			if (gameOver)
+				gameOverGui();
+			else if (!gameStarted) {
+				if (camAnimEnded) {
+					GUI.DrawTexture(new Rect(140, 120, 200, 80), tapToStartTex);
+					if (Input.GetMouseButtonDown(0))
+						startGame();
+				}
+			} else if (GUI.Button(new Rect(390, 10, 80, 40), gamePaused ? "Resume" : "Pause")) {
+				playButtonClickSound();
+				gamePaused = !gamePaused;
+				Time.timeScale = gamePaused ? 0 : 1;
+			}
         }
 
         public void gameOverGui()
         {
+			GUI.DrawTexture(new Rect(140, 20, 200, 50), playerWon ? youWinText : youLoseText);
+			GUI.Label(new Rect(140, 80, 200, 90), "Score: " + score + "\nBest: " + mainMenu.bestHighScore + "\nCoins: " + coins);
+			if (GUI.Button(new Rect(40, 240, 120, 40), "Replay"))
+				Application.LoadLevel(Application.loadedLevelName);
+			if (GUI.Button(new Rect(180, 240, 120, 40), "Menu"))
+				Application.LoadLevel("mainMenu");
+			if (GUI.Button(new Rect(320, 240, 120, 40), "Publish"))
+				Social.ReportScore(score, mainMenu.LEADERBOARDS_ARRAY[mainMenu.difficulty], success => { });
         }
 
         /// <summary>
@@ -106,22 +165,57 @@ public class ballScript : MonoBehaviour
         /// </summary>
         public void OnTriggerEnter(Collider colliderObj)
         {
+			playerTurn = colliderObj.name == "playerGoal";
+			if (playerTurn)
+				enemyScore++;
+			else {
+				playerScore++;
+				score += 10;
+			}
+			playerScoreObj.text = "" + playerScore;
+			enemyScoreObj.text = "" + enemyScore;
+			thisTransform.position = Vector3.zero;
+			thisRigidbody.velocity = Vector3.zero;
+			gameStarted = false;
+			checkGameOver();
         }
 
         public void checkGameOver()
         {
+			if (Math.Max(playerScore, enemyScore) >= mainMenu.pointMatchArray[mainMenu.pointMatchVal])
+				gameOverEvent();
         }
 
         public void gameOverEvent()
         {
+			gameOver = true;
+			playerWon = playerScore > enemyScore;
+			coins = playerScore * (mainMenu.difficulty + 1) + (playerWon ? 50 : 0);
+			mainMenu.totalCoins += coins;
+			PlayerPrefs.SetInt("totalCoins", mainMenu.totalCoins);
+			if (score > mainMenu.bestHighScore) {
+				mainMenu.bestHighScore = score;
+				PlayerPrefs.SetInt("bestHighScore", score);
+			}
         }
 
         public void OnCollisionEnter(Collision colliderObj)
         {
+			if (disableCol)
+				return;
+			disableCol = true;
+			Vector3 velocity = thisRigidbody.velocity;
+			velocity.z *= -1.05f;
+			velocity.x = (thisTransform.position.x - colliderObj.gameObject.transform.position.x) * 5;
+			thisRigidbody.velocity = velocity;
+			if (colliderObj.gameObject == playerBat)
+				score++;
         }
 
         public void playButtonClickSound()
         {
+			if (mainMenu.audioEnabled)
+				AudioSource.PlayClipAtPoint(mainMenu.buttonClickSound, Vector3.zero);
         }
 
         /// <summary>
@@ -129,6 +223,10 @@ public class ballScript : MonoBehaviour
         /// </summary>
         public void OnApplicationPause(bool paused)
         {
+			if (paused && gameStarted && !gameOver) {
+				gamePaused = true;
+				Time.timeScale = 0;
+			}
         }
 
         public void Main()
