@@ -129,8 +129,8 @@ using System;
 			buttonClickSound = Resources.Load<AudioClip>("buttonClickSound");
 			levelArray = new[] { "level1", "level2", "level3", "bonusLevel" };
 			levelPriceArray = new[] { 0, 100, 200, 0 };
-			levelUnlockedArray = new int[4];
-			for (int i = 0; i < 4; i++)
+			levelUnlockedArray = new int[levelArray.Length];
+			for (int i = 0; i < levelArray.Length; i++)
 				levelUnlockedArray[i] = levelPriceArray[i] == 0 ? 1 : PlayerPrefs.GetInt(levelArray[i]);
 			bonusLevelUnlocked = Array.IndexOf(levelUnlockedArray, 0) < 0;
 			difficultyArray = new[] { "Easy", "Medium", "Hard" };
@@ -166,7 +166,7 @@ using System;
         public void mainMenuGui()
         {
 			string[] pages = { "Play", "Settings", "About", "Instructions" };
-			for (int i = 0; i < 4; i++) {
+			for (int i = 0; i < pages.Length; i++) {
 				if (GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), pages[i])) {
 					playButtonClickSound();
 					curScreen = (CUR_SCREEN)(i + 1);
@@ -189,7 +189,7 @@ using System;
 			else if (showExpensiveLevelWindow)
 				makeExpensiveLevelWindow();
 			else
-				for (int i = 0; i < (bonusLevelUnlocked ? 4 : 3); i++) {
+				for (int i = 0; i < levelArray.Length - (bonusLevelUnlocked ? 0 : 1); i++) {
 					string text = levelArray[i] + (levelUnlockedArray[i] == 1 ? "" : ": " + levelPriceArray[i] + " coins");
 					if (GUI.Button(new Rect(BUTTON_X, 60 + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), text)) {
 						playButtonClickSound();
@@ -236,7 +236,7 @@ using System;
         {
 			string[] values = { "Difficulty: " + difficultyArray[difficulty], "Points: " + pointMatchArray[pointMatchVal], "Tilt: " + (accelControlOn ? "On" : "Off"), "Audio: " + (audioEnabled ? "On" : "Off") };
 			Action[] changes = { changeDifficulty, changePointMatch, changeAccelControl, changeAudioValue };
-			for (int i = 0; i < 4; i++) {
+			for (int i = 0; i < values.Length; i++) {
 				if (GUI.Button(new Rect(BUTTON_X, BUTTON_Y_START + i * BUTTON_Y_DISP, BUTTON_W, BUTTON_H), values[i])) {
 					playButtonClickSound();
 					changes[i]();
@@ -271,7 +271,7 @@ using System;
         public void aboutGui()
         {
 			if (curScreen == CUR_SCREEN.ABOUT)
-				GUI.DrawTexture(new Rect(0, 0, 480, 260), aboutTex);
+				GUI.DrawTexture(new Rect(0, 0, SCREEN_WIDTH, 260), aboutTex);
 			else
 				GUI.Label(new Rect(40, 40, 400, 200), "Tap to serve; move your bat with a finger, or tilt if Tilt is on.");
         }
